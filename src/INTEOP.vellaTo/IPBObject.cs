@@ -1,0 +1,6 @@
+namespace Interop.vellaTo
+{
+	public interface IPBObject
+	{
+	}
+}
