@@ -8,7 +8,7 @@ namespace Interop.vellaTo.Stubs
 	public sealed class PBPrompter : IPBPrompter
 	{
 		private readonly List<KeyValuePair<string, bool>> m_groups = new List<KeyValuePair<string, bool>> ();
-		private readonly List<object[]> m_params = new List<object[]> ();
+		private readonly List<(string Id, object Value, object Description)> m_params = new List<(string Id, object Value, object Description)> ();
 
 		public void AddGroup (string a_name, bool a_b_is_folded = false)
 		{
@@ -17,12 +17,12 @@ namespace Interop.vellaTo.Stubs
 
 		public void AddParam (string a_id, object a_value, object a_description)
 		{
-			m_params.Add (new object[] { a_id, a_value, a_description });
+			m_params.Add ((a_id, a_value, a_description));
 		}
 
 		public object Show (ref bool a_p_b_next, object a_text, object a_title)
 		{
-			return m_params.ConvertAll (param => param[1]).ToArray ();
+			return m_params.ConvertAll (param => param.Value).ToArray ();
 		}
 
 		public int PromptParameter (string a_id, ref bool a_p_b_next, ref object a_p_vt_value, string a_text = "", string a_title = "")

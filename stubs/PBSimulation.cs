@@ -28,7 +28,7 @@ namespace Interop.vellaTo.Stubs
 
 		public void Run (IPBSimulationCallback a_callback)
 		{
-			foreach (double[] step in m_steps)
+			for (int step = 0; step < m_steps.Length; step++)
 				a_callback.Jog (new MachineCoordset ());
 		}
 
