@@ -48,5 +48,18 @@ namespace Interop.vellaTo.Tests
 
 			Assert.Equal (new[] { "second a", "error b" }, m_log);
 		}
+
+		[Fact]
+		public void DisposingUnadvisesEverySink ()
+		{
+			m_events.add_OnError ((code, text) => m_log.Add ($"error {text}"));
+			m_events.add_OnMessage ((code, text) => m_log.Add ($"message {text}"));
+
+			((IDisposable) m_events).Dispose ();
+			m_host.RaiseError (1, "a");
+			m_host.RaiseMessage (2, "b");
+
+			Assert.Empty (m_log);
+		}
 	}
 }

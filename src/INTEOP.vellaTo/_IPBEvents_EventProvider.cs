@@ -205,6 +205,27 @@ namespace Interop.vellaTo
 
 		public void Dispose()
 		{
+			bool lockTaken = false;
+			try
+			{
+				Monitor.Enter (this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IPBEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (helper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				if (lockTaken == true)
+					Monitor.Exit (this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
