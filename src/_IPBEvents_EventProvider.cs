@@ -15,9 +15,9 @@ namespace Interop.vellaTo
 		private void Init ()
 		{			
 			IConnectionPoint pConnectionPoint = null;
-			Guid g = new Guid ("{D607C41F-4997-4BE8-A6DE-9E74D5F90888}");
+			Guid g = typeof (_IPBEvents).GUID;
 			((IConnectionPointContainer) m_wkConnectionPointContainer.Target).FindConnectionPoint (ref g, out pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList ();
 		}
 
