@@ -10,22 +10,22 @@ namespace Interop.vellaTo
 		public _IPBEvents_OnCompletedPartialEventHandler m_OnCompletedPartialDelegate;
 		public int m_dwCookie;
 
-		public void OnError (int a, string b)
+		public void OnError (int a_i_error_code, string a_bstr_description)
 		{
 			if (m_OnErrorDelegate != null)
-				m_OnErrorDelegate (a, b);
+				m_OnErrorDelegate (a_i_error_code, a_bstr_description);
 		}
 
-		public void OnMessage (int a, string b)
+		public void OnMessage (int a_i_error_code, string a_bstr_description)
 		{
 			if (m_OnMessageDelegate != null)
-				m_OnMessageDelegate (a, b);
+				m_OnMessageDelegate (a_i_error_code, a_bstr_description);
 		}
 
-		public void OnCompletedPartial (string a)
+		public void OnCompletedPartial (string a_bstr_description)
 		{
 			if (m_OnCompletedPartialDelegate != null)
-				m_OnCompletedPartialDelegate (a);
+				m_OnCompletedPartialDelegate (a_bstr_description);
 		}
 		
 		internal _IPBEvents_SinkHelper ()
