@@ -10,7 +10,7 @@ namespace Interop.vellaTo
 	[ComImport()]
 	[Guid("0D44F682-B373-11D2-9A7F-50F653C10000")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType((short) (TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPBCollection : IPBObject, IEnumerable
 	{
 		[DispId(1001)]

@@ -10,7 +10,7 @@ namespace Interop.vellaTo
 	[ComImport()]
 	[Guid("34BF9233-6EC3-4C38-A420-ED97AAE6F181")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType((short) (TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPBCollectionIface : IPBCollection
 	{
 		[DispId(1001)]

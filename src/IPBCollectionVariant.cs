@@ -10,7 +10,7 @@ namespace Interop.vellaTo
 	[ComImport()]
 	[Guid("124BB4F3-6E8F-48C0-AED6-0AFF8A084801")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType((short) (TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPBCollectionVariant : IPBCollection
 	{
 		[DispId(1001)]

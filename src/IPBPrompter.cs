@@ -9,7 +9,7 @@ namespace Interop.vellaTo
 	[ComImport()]
 	[Guid("D20349E0-4E0F-45BE-BC05-94E304D4446F")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType((short) (TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPBPrompter
 	{
 		[DispId(101)]

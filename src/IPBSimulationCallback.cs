@@ -9,7 +9,7 @@ namespace Interop.vellaTo
 	[ComImport()]
 	[Guid("435A05D2-F02C-4918-9CD8-89A6AC13B665")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType((short) (TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPBSimulationCallback
 	{
 		[DispId(1)]
